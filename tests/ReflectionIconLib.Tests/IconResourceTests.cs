@@ -32,6 +32,19 @@ namespace ReflectionIconLib.Tests
       }
     }
 
+    [Fact]
+    public void ThemeDictionaryOfTheAssemblyMergesEveryIconFile()
+    {
+      CustomAttributeData theme = Library.GetCustomAttributesData().Single(a => a.AttributeType.FullName == "System.Windows.ThemeInfoAttribute");
+      CustomAttributeTypedArgument generic = theme.ConstructorArguments[1];
+      Assert.Equal(generic.ArgumentType.GetField("SourceAssembly").GetRawConstantValue(), generic.Value);
+      string text = ReadBaml()["themes/generic.baml"];
+      foreach (PropertyInfo property in BrushProperties())
+      {
+        Assert.Contains("/ReflectionIconLib;component/Themes/" + property.Name + ".xaml", text);
+      }
+    }
+
     private static string Setting(string key)
     {
       AssemblyMetadataAttribute attribute = typeof(IconResourceTests).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().Single(a => a.Key == key);
